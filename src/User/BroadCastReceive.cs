@@ -170,6 +170,8 @@ namespace User
             {
 
             }
+            if (IsDisposed)
+                return;
             timer1.Interval = 5000;
             timer1.Start();
 

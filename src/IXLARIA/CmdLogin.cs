@@ -1,0 +1,7 @@
+namespace IXLARIA
+{
+    public class CmdLogin
+    {
+        public static string CLASSIMSINAME = "";
+    }
+}
