@@ -38,7 +38,7 @@ namespace ClientUI
 
         private void ReceiveBroadCast()
         {
-            using (UdpClient udpClient = new UdpClient(new IPEndPoint(IPAddress.Any, Client.Program.broadCastPort)))
+            using (UdpClient udpClient = new UdpClient(Client.Program.broadCastPort))
             {
                 while (conWhile)
                 {

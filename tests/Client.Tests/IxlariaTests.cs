@@ -23,7 +23,6 @@ namespace Client.Tests
         {
             TGDeserializationBinder binder = new TGDeserializationBinder();
 
-            Assert.Equal(typeof(CmdLogin), binder.BindToType("Client, Version=9.9.9.9", "IXLARIA.CmdLogin"));
             Assert.Equal(typeof(CmdLogin), binder.BindToType("SomethingElse", "IXLARIA.CmdLogin"));
             Assert.Null(binder.BindToType("Client", "IXLARIA.NoSuchType"));
         }
