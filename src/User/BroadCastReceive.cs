@@ -32,8 +32,9 @@ namespace User
 
         private async void BroadCastReceive_Load(object sender, EventArgs e)
         {
-            RegistryKey savekey = Registry.CurrentUser.CreateSubKey("SOFTWARE").CreateSubKey("clfplatform");
+            RegistryKey savekey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\clfplatform");
             k = Convert.ToString(savekey.GetValue("clfsType"));
+            savekey.Close();
             LV_BD.View = View.Details;
             LV_BD.Columns.Add(new ColumnHeader { Text = "교실 정보", TextAlign = HorizontalAlignment.Center, Width = 130 });
             Text = MBOXCAPTION + " - 관리자 아이피 확인정보";
@@ -56,7 +57,8 @@ namespace User
                         int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
                         ListViewItem item = new ListViewItem(roomIPAddress)
                         {
-                            Tag = serverAndClassInfo
+                            Tag = serverAndClassInfo,
+                            Name = TXT_PW
                         };
 
                         if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
@@ -88,7 +90,6 @@ namespace User
                                 catch { }
                                 Close();
                             }
-                            Close();
                         }
                     }
                 }
@@ -114,7 +115,8 @@ namespace User
                         int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
                         ListViewItem item = new ListViewItem(roomIPAddress)
                         {
-                            Tag = serverAndClassInfo
+                            Tag = serverAndClassInfo,
+                            Name = TXT_PW
                         };
 
                         if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
@@ -202,8 +204,9 @@ namespace User
 
         private void Formopen_close()
         {
-            RegistryKey savekey = Registry.CurrentUser.CreateSubKey("SOFTWARE").CreateSubKey("clfplatform");
+            RegistryKey savekey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\clfplatform");
             string k = Convert.ToString(savekey.GetValue("clfsType"));
+            savekey.Close();
             if (k == "2")
             {
                 try
@@ -254,7 +257,8 @@ namespace User
                         int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
                         ListViewItem item = new ListViewItem(roomIPAddress)
                         {
-                            Tag = serverAndClassInfo
+                            Tag = serverAndClassInfo,
+                            Name = TXT_PW
                         };
 
                         if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
@@ -322,7 +326,8 @@ namespace User
                         int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
                         ListViewItem item = new ListViewItem(roomIPAddress)
                         {
-                            Tag = serverAndClassInfo
+                            Tag = serverAndClassInfo,
+                            Name = TXT_PW
                         };
 
                         if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
@@ -350,7 +355,6 @@ namespace User
                                 File.WriteAllLines(Client.Program.serveraddrPath, lines);
                                 Close();
                             }
-                            Close();
                         }
 
                     }
@@ -391,6 +395,7 @@ namespace User
             }
             var serverAndClassInfo = (string)LV_BD.SelectedItems[0].Tag;
             var classId = LV_BD.SelectedItems[0].Text;
+            TXT_PW = LV_BD.SelectedItems[0].Name;
             if (k == "1")
             {
                 if (TXT_PW != "")
@@ -534,6 +539,7 @@ namespace User
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

@@ -21,7 +21,7 @@ namespace Client.Tests
         [InlineData("2", new[] { "과학실/수업중", "미술실/종료요청" }, new[] { "과학실/수업중", "미술실/종료요청", "음악실/수업중" })]
         public void ListsHeldRoomsAndRefreshesThem(string clfsType, string[] shown, string[] refreshed)
         {
-            Classroom.Reset(clfsType, science, ended);
+            Classroom.Reset(clfsType, science, ended, "t5@@2학년3반@10.0.0.8:7000/2-3");
             BroadCastReceive form = Classroom.ShowList();
             ListView rooms = Classroom.Field<ListView>(form, "LV_BD");
             Assert.Equal(shown, rooms.Items.Cast<ListViewItem>().Select(item => item.Text));
@@ -30,20 +30,24 @@ namespace Client.Tests
             ClientMainForm.receivedMessages.Add(Tuple.Create(music, new IPEndPoint(IPAddress.Loopback, 40009)));
             Classroom.Raise(Classroom.Field<Timer>(form, "timer1"), "OnTick");
             Assert.Equal(refreshed, rooms.Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(text => text));
+            Assert.False(form.IsDisposed);
             form.Close();
         }
 
-        [Fact]
-        public void ChoosingARoomWritesItAndCloses()
+        // The password asked for is the chosen room's, not the last announcement's.
+        [Theory]
+        [InlineData("", "", 1, "10.0.0.6:7000/음악", "음악실/수업중")]
+        [InlineData("pw1", "pw2", 0, "10.0.0.5:7000/과학", "과학실/수업중")]
+        public void ChoosingARoomWritesItAndCloses(string sciencePassword, string musicPassword, int chosen, string line0, string classId)
         {
-            Classroom.Reset("1", science, music);
+            Classroom.Reset("1", "t1@" + sciencePassword + "@과학실/수업중@10.0.0.5:7000/과학", "t2@" + musicPassword + "@음악실/수업중@10.0.0.6:7000/음악");
             BroadCastReceive form = Classroom.ShowList();
             ListView rooms = Classroom.Field<ListView>(form, "LV_BD");
-            rooms.Items[1].Selected = true;
-            Classroom.Raise(rooms, "OnDoubleClick");
+            rooms.Items[chosen].Selected = true;
+            Classroom.Answering(sciencePassword, () => Classroom.Raise(rooms, "OnDoubleClick"));
 
-            Assert.Equal(new[] { "10.0.0.6:7000/음악", "", "1", "1" }, File.ReadAllLines(Program.serveraddrPath));
-            Assert.Equal("음악실/수업중", IXLARIA.CmdLogin.CLASSIMSINAME);
+            Assert.Equal(new[] { line0, "", "1", "1" }, File.ReadAllLines(Program.serveraddrPath));
+            Assert.Equal(classId, IXLARIA.CmdLogin.CLASSIMSINAME);
             Assert.True(form.IsDisposed);
             Assert.True(BroadCastReceive.closeys);
         }

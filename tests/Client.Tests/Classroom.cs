@@ -53,6 +53,26 @@ namespace Client.Tests
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        // Answers each dialog that the action opens: types the text into its box and presses OK, or closes a message.
+        public static void Answering(string text, Action action)
+        {
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                answer.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                    {
+                        TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
+                        if (box != null)
+                            box.Text = text;
+                        dialog.DialogResult = box != null ? DialogResult.OK : DialogResult.Cancel;
+                    }
+                };
+                answer.Start();
+                action();
+            }
+        }
+
         public static void PumpUntil(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(5);
