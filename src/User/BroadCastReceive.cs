@@ -68,7 +68,7 @@ namespace User
                         else
                         {
                             string Clf_info = "";
-                            Clf_info = IXLARIA.PELMEZA.ReadFile(Client.Program.serveraddrPath);
+                            Clf_info = IXLARIA.FileHelper.ReadFile(Client.Program.serveraddrPath);
                             string[] Clf_infos = Clf_info.Split('\n');
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
@@ -133,7 +133,7 @@ namespace User
                         else
                         {
                             string Clf_info = "";
-                            Clf_info = IXLARIA.PELMEZA.ReadFile(Client.Program.serveraddrPath);
+                            Clf_info = IXLARIA.FileHelper.ReadFile(Client.Program.serveraddrPath);
                             string[] Clf_infos = Clf_info.Split('\n');
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
@@ -275,7 +275,7 @@ namespace User
                         else
                         {
                             string Clf_info = "";
-                            Clf_info = IXLARIA.PELMEZA.ReadFile(Client.Program.serveraddrPath);
+                            Clf_info = IXLARIA.FileHelper.ReadFile(Client.Program.serveraddrPath);
                             string[] Clf_infos = Clf_info.Split('\n');
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
@@ -337,7 +337,7 @@ namespace User
                         else
                         {
                             string Clf_info = "";
-                            Clf_info = IXLARIA.PELMEZA.ReadFile(Client.Program.serveraddrPath);
+                            Clf_info = IXLARIA.FileHelper.ReadFile(Client.Program.serveraddrPath);
                             string[] Clf_infos = Clf_info.Split('\n');
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();

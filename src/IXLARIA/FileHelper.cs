@@ -2,7 +2,7 @@ using System.IO;
 
 namespace IXLARIA
 {
-    public class PELMEZA
+    public class FileHelper
     {
         public static string ReadFile(string path)
         {
