@@ -21,7 +21,7 @@ namespace User
         private System.Windows.Forms.Button BTN_CLOSE;
 
         string MBOXCAPTION = Client.Program.programName;
-        string k = "";
+        string clfsType = "";
         public BroadCastReceive()
         {
             InitializeComponent();
@@ -33,7 +33,7 @@ namespace User
         private async void BroadCastReceive_Load(object sender, EventArgs e)
         {
             RegistryKey savekey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\clfplatform");
-            k = Convert.ToString(savekey.GetValue("clfsType"));
+            clfsType = Convert.ToString(savekey.GetValue("clfsType"));
             savekey.Close();
             LV_BD.View = View.Details;
             LV_BD.Columns.Add(new ColumnHeader { Text = "교실 정보", TextAlign = HorizontalAlignment.Center, Width = 130 });
@@ -42,7 +42,7 @@ namespace User
 
             try
             {
-                if (k == "2")
+                if (clfsType == "2")
                 {
                     foreach (var message in ClientMainForm.receivedMessages)
                     {
@@ -205,9 +205,9 @@ namespace User
         private void Formopen_close()
         {
             RegistryKey savekey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\clfplatform");
-            string k = Convert.ToString(savekey.GetValue("clfsType"));
+            string clfsType = Convert.ToString(savekey.GetValue("clfsType"));
             savekey.Close();
-            if (k == "2")
+            if (clfsType == "2")
             {
                 try
                 {
@@ -234,7 +234,7 @@ namespace User
         {
             LV_BD.Items.Clear();
 
-            if (k == "1")
+            if (clfsType == "1")
             {
                 try
                 {
@@ -396,7 +396,7 @@ namespace User
             var serverAndClassInfo = (string)LV_BD.SelectedItems[0].Tag;
             var classId = LV_BD.SelectedItems[0].Text;
             TXT_PW = LV_BD.SelectedItems[0].Name;
-            if (k == "1")
+            if (clfsType == "1")
             {
                 if (TXT_PW != "")
                 {
@@ -576,7 +576,7 @@ namespace User
                     savebcreg.SetValue("classname_boardform_click", IXLARIA.CmdLogin.CLASSIMSINAME);
                     savebcreg.Close();
                 }
-                if (k == "1")
+                if (clfsType == "1")
                 {
                     File.WriteAllLines(Client.Program.serveraddrPath, lines);
                     ClientMainForm.openfrmys = false;
