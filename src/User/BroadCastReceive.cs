@@ -47,21 +47,20 @@ namespace User
                     foreach (var message in ClientMainForm.receivedMessages)
                     {
 
-                        string receivedMessage = message.Item1.ToString();
+                        string receivedMessage = message.Item1;
                         string key_ma = receivedMessage.Substring(receivedMessage.IndexOf('@') + 1);
-                        TXT_PW = key_ma.ToString().Substring(0, key_ma.ToString().IndexOf('@'));
-                        string key = key_ma.ToString().Substring(key_ma.ToString().IndexOf('@') + 1);
+                        TXT_PW = key_ma.Substring(0, key_ma.IndexOf('@'));
+                        string key = key_ma.Substring(key_ma.IndexOf('@') + 1);
 
                         string serverAndClassInfo = key.Substring(key.IndexOf('@') + 1);
-                        string roomIPAddress = key.Substring(0, key.IndexOf('@'));
-                        int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
-                        ListViewItem item = new ListViewItem(roomIPAddress)
+                        string roomName = key.Substring(0, key.IndexOf('@'));
+                        ListViewItem item = new ListViewItem(roomName)
                         {
                             Tag = serverAndClassInfo,
                             Name = TXT_PW
                         };
 
-                        if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
+                        if (roomName.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             LV_BD.Items.Add(item);
                         }
@@ -73,7 +72,7 @@ namespace User
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
                             string classtnm = nth + "학년" + nj + "반";
-                            if (roomIPAddress == classtnm)
+                            if (roomName == classtnm)
                             {
                                 var lines = File.ReadAllLines(Client.Program.serveraddrPath);
 
@@ -98,28 +97,27 @@ namespace User
                     foreach (var message in ClientMainForm.receivedMessages)
                     {
 
-                        string receivedMessage = message.Item1.ToString();
+                        string receivedMessage = message.Item1;
                         string key_ma = receivedMessage.Substring(receivedMessage.IndexOf('@') + 1);
-                        TXT_PW = key_ma.ToString().Substring(0, key_ma.ToString().IndexOf('@'));
-                        string key = key_ma.ToString().Substring(key_ma.ToString().IndexOf('@') + 1);
+                        TXT_PW = key_ma.Substring(0, key_ma.IndexOf('@'));
+                        string key = key_ma.Substring(key_ma.IndexOf('@') + 1);
 
 
                         string serverAndClassInfo = key.Substring(key.IndexOf('@') + 1);
-                        string roomIPAddress = key.Substring(0, key.IndexOf('@'));
+                        string roomName = key.Substring(0, key.IndexOf('@'));
                         string Ing = "";
                         try
                         {
-                            Ing = roomIPAddress.Substring(roomIPAddress.IndexOf('/') + 1);
+                            Ing = roomName.Substring(roomName.IndexOf('/') + 1);
                         }
                         catch { }
-                        int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
-                        ListViewItem item = new ListViewItem(roomIPAddress)
+                        ListViewItem item = new ListViewItem(roomName)
                         {
                             Tag = serverAndClassInfo,
                             Name = TXT_PW
                         };
 
-                        if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
+                        if (roomName.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             try
                             {
@@ -138,7 +136,7 @@ namespace User
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
                             string classtnm = nth + "학년" + nj + "반";
-                            if (roomIPAddress == classtnm)
+                            if (roomName == classtnm)
                             {
                                 var lines = File.ReadAllLines(Client.Program.serveraddrPath);
 
@@ -241,27 +239,26 @@ namespace User
                     foreach (var message in ClientMainForm.receivedMessages)
                     {
 
-                        string receivedMessage = message.Item1.ToString();
+                        string receivedMessage = message.Item1;
                         string key_ma = receivedMessage.Substring(receivedMessage.IndexOf('@') + 1);
-                        TXT_PW = key_ma.ToString().Substring(0, key_ma.ToString().IndexOf('@'));
-                        string key = key_ma.ToString().Substring(key_ma.ToString().IndexOf('@') + 1);
+                        TXT_PW = key_ma.Substring(0, key_ma.IndexOf('@'));
+                        string key = key_ma.Substring(key_ma.IndexOf('@') + 1);
 
                         string serverAndClassInfo = key.Substring(key.IndexOf('@') + 1);
-                        string roomIPAddress = key.Substring(0, key.IndexOf('@'));
+                        string roomName = key.Substring(0, key.IndexOf('@'));
                         string Ing = "";
                         try
                         {
-                            Ing = roomIPAddress.Substring(roomIPAddress.IndexOf('/') + 1);
+                            Ing = roomName.Substring(roomName.IndexOf('/') + 1);
                         }
                         catch { }
-                        int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
-                        ListViewItem item = new ListViewItem(roomIPAddress)
+                        ListViewItem item = new ListViewItem(roomName)
                         {
                             Tag = serverAndClassInfo,
                             Name = TXT_PW
                         };
 
-                        if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
+                        if (roomName.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             try
                             {
@@ -280,7 +277,7 @@ namespace User
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
                             string classtnm = nth + "학년" + nj + "반";
-                            if (roomIPAddress == classtnm)
+                            if (roomName == classtnm)
                             {
                                 var lines = File.ReadAllLines(Client.Program.serveraddrPath);
 
@@ -315,22 +312,21 @@ namespace User
                     foreach (var message in ClientMainForm.receivedMessages)
                     {
 
-                        string receivedMessage = message.Item1.ToString();
+                        string receivedMessage = message.Item1;
                         string key_ma = receivedMessage.Substring(receivedMessage.IndexOf('@') + 1);
-                        TXT_PW = key_ma.ToString().Substring(0, key_ma.ToString().IndexOf('@'));
-                        string key = key_ma.ToString().Substring(key_ma.ToString().IndexOf('@') + 1);
+                        TXT_PW = key_ma.Substring(0, key_ma.IndexOf('@'));
+                        string key = key_ma.Substring(key_ma.IndexOf('@') + 1);
 
 
                         string serverAndClassInfo = key.Substring(key.IndexOf('@') + 1);
-                        string roomIPAddress = key.Substring(0, key.IndexOf('@'));
-                        int cb = roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase);
-                        ListViewItem item = new ListViewItem(roomIPAddress)
+                        string roomName = key.Substring(0, key.IndexOf('@'));
+                        ListViewItem item = new ListViewItem(roomName)
                         {
                             Tag = serverAndClassInfo,
                             Name = TXT_PW
                         };
 
-                        if (roomIPAddress.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
+                        if (roomName.IndexOf("학년", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             LV_BD.Items.Add(item);
                         }
@@ -342,7 +338,7 @@ namespace User
                             string nth = Clf_infos[2].Trim();
                             string nj = Clf_infos[3].Trim();
                             string classtnm = nth + "학년" + nj + "반";
-                            if (roomIPAddress == classtnm)
+                            if (roomName == classtnm)
                             {
                                 var lines = File.ReadAllLines(Client.Program.serveraddrPath);
 
