@@ -181,8 +181,8 @@ namespace User
 
         private async void CallFormOnRightBottom()
         {
-            int formWidth = 253; // 폼의 너비
-            int formHeight = 275; // 폼의 높이
+            int formWidth = Width; // 폼의 너비
+            int formHeight = Height; // 폼의 높이
 
             int screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
             int screenHeight = Screen.PrimaryScreen.WorkingArea.Height;

@@ -26,6 +26,7 @@ namespace Client.Tests
             ListView rooms = Classroom.Field<ListView>(form, "LV_BD");
             Assert.Equal(shown, rooms.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Equal("10.0.0.5:7000/과학", rooms.Items[0].Tag);
+            Assert.InRange(form.Controls["BTN_CLOSE"].Bottom, 0, form.ClientSize.Height);
 
             ClientMainForm.receivedMessages.Add(Tuple.Create(music, new IPEndPoint(IPAddress.Loopback, 40009)));
             Classroom.Raise(Classroom.Field<Timer>(form, "timer1"), "OnTick");
