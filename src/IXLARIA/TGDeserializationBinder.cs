@@ -9,10 +9,9 @@ namespace IXLARIA
         public override Type BindToType(string assemblyName, string typeName)
         {
             Type typeToDeserialize = null;
-            string ass = Assembly.GetExecutingAssembly().FullName;
             // The recorded assembly name is ignored; every type resolves against this executing
             // assembly, or null.
-            assemblyName = ass;
+            assemblyName = Assembly.GetExecutingAssembly().FullName;
             typeToDeserialize = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
 
             return typeToDeserialize;

@@ -376,7 +376,7 @@ namespace User
             }
 
             // 현재 폼의 너비에서 계산된 너비 빼기
-            newWidth = ((Control)this.LV_BD).Width - totalWidth - 25;
+            newWidth = LV_BD.Width - totalWidth - 25;
 
             // 마지막 열의 너비를 새로운 너비로 설정
             LV_BD.Columns[columnCount - 1].Width = newWidth;
